@@ -20,8 +20,8 @@ namespace SkatersMusicPlayer.Tests {
 
                 Assert.Equal(34, count);
                 Assert.Equal("<No song selected>", Resources.NO_FILE);
-                Assert.EndsWith("WHERE Category.Level=@level AND FsmParticipantId>0", Resources.SQL_FSM_PARTICIPANTS);
-                Assert.StartsWith("The file {FILEPATH} with {FILECOUNT} music files was successfully imported.", Resources.QUESTION_IMPORTED);
+                Assert.Equal("SELECT SMP_CategoryId, CategoryName, DanceType, FsmParticipantId, Intro, ParticipantId, Name1, Name2, Prefix, Suffix FROM Category JOIN Participant ON SMP_CategoryID = SMP_CategoryId WHERE Category.Level=@level AND FsmParticipantId>0", Resources.SQL_FSM_PARTICIPANTS);
+                Assert.Equal("The file {FILEPATH} with {FILECOUNT} music files was successfully imported. To verify that all pointers are correct, select the competition and load all participants. You'll then get more detailed information about invalid pointers.", Resources.QUESTION_IMPORTED);
             } finally {
                 Resources.Culture = null;
             }
