@@ -5,10 +5,10 @@ using System.IO;
 
 namespace Crypt {
     internal class crypt {
-        private const string S = "UExBQ0VIT0xERVJfU0VDUkVU";
+        private const string BuiltInKey = "UExBQ0VIT0xERVJfU0VDUkVU";
 
         public static string kryptera(string s_Data, string s_Password, bool b_Encrypt) {
-            byte[] bytes;
+            byte[] salt;
             PasswordDeriveBytes pdb;
             Rijndael alg;
 
@@ -17,13 +17,13 @@ namespace Crypt {
             CryptoStream crptStream;
 
             if (s_Password == string.Empty) {
-                byte[] toDecodeByte = Convert.FromBase64String(S);
+                byte[] toDecodeByte = Convert.FromBase64String(BuiltInKey);
                 s_Password = Encoding.UTF8.GetString(toDecodeByte);
-                s_Password = kryptera(s_Password, S, true);
+                s_Password = kryptera(s_Password, BuiltInKey, true);
             }
 
-            bytes = new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
-            pdb = new PasswordDeriveBytes(s_Password, bytes);
+            salt = new byte[] { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+            pdb = new PasswordDeriveBytes(s_Password, salt);
             alg = Rijndael.Create();
 
             alg.Key = pdb.GetBytes(32);
