@@ -17,8 +17,7 @@ namespace Crypt {
             CryptoStream crptStream;
 
             if (s_Password == string.Empty) {
-                byte[] toDecodeByte = Convert.FromBase64String(BuiltInKey);
-                s_Password = Encoding.UTF8.GetString(toDecodeByte);
+                s_Password = Encoding.UTF8.GetString(Convert.FromBase64String(BuiltInKey));
                 s_Password = kryptera(s_Password, BuiltInKey, true);
             }
 
